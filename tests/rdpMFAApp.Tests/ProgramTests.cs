@@ -74,12 +74,7 @@ namespace rdpMFAApp.Tests
                 form.Show();
                 ((Button)form.Controls[button]).PerformClick();
                 Control reply = form.Controls["textBoxReply"];
-                var watch = Stopwatch.StartNew();
-                while (reply.Text.Length == 0 && watch.ElapsedMilliseconds < 10000)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                pumpUntil(() => reply.Text.Length > 0);
                 Assert.Equal(Strings.PipeConnectionTimeout, reply.Text);
                 exitTray(form);
             }
@@ -110,12 +105,21 @@ namespace rdpMFAApp.Tests
         private static void exitTray(MainTrayForm form)
         {
             new IPCClient().sendExitCommand();
+            pumpUntil(() => form.IsDisposed);
+            Assert.True(form.IsDisposed);
+        }
+
+        /// <summary>
+        /// Runs the form's messages, as Application.Run would, for ten seconds at most.
+        /// </summary>
+        private static void pumpUntil(Func<bool> done)
+        {
             var watch = Stopwatch.StartNew();
-            while (!form.IsDisposed && watch.ElapsedMilliseconds < 10000)
+            while (!done() && watch.ElapsedMilliseconds < 10000)
             {
                 Application.DoEvents();
+                Thread.Sleep(20);
             }
-            Assert.True(form.IsDisposed);
         }
     }
 }
