@@ -64,9 +64,9 @@ namespace rdpMFAApp
                     }
 
                     string responseJson = Encoding.UTF8.GetString(ms.ToArray());
-                    // Logs the full reply, including any secret or provisioning URI it carries, to
-                    // the debugger output.
-                    NativeMethods.OutputDebugString("[PIPE] responseJson=" + responseJson);
+                    // Logs only the reply's length to the debugger output: the reply may carry a
+                    // TOTP secret or provisioning URI.
+                    NativeMethods.OutputDebugString("[PIPE] responseJson length=" + responseJson.Length);
                     return responseJson;
                 }
             }

@@ -118,6 +118,9 @@ namespace rdpMFAApp
 
         private static void startService()
         {
+            if (!IsServiceExists("rdpMFASvc"))
+                return;
+
             using (ServiceController sc = new ServiceController("rdpMFASvc"))
             {
                 if (sc.Status == ServiceControllerStatus.Running)
