@@ -1,9 +1,6 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Pipes;
-using System.Runtime.InteropServices.ComTypes;
 using System.ServiceProcess;
 using System.Text;
 using System.Threading;
