@@ -74,8 +74,7 @@ namespace rdpMFAApp
 
                 case "/exit":
                 case "-exit":
-                    IPCClient ipcClient = new IPCClient();
-                    ipcClient.sendExitCommand();
+                    new IPCClient().sendExitCommand();
                     break;
 
                 // Unlike the no-argument start, this path shows the form with true and skips
