@@ -77,7 +77,7 @@ namespace rdpMFAApp
                     new IPCClient().sendExitCommand();
                     break;
 
-                // Unlike the no-argument start, this path shows the form with true and skips
+                // Unlike the no-argument start, this path starts the form hidden and skips
                 // visual-style setup; an unknown switch does nothing.
                 case "/tray":
                 case "-tray":
