@@ -16,7 +16,6 @@ namespace rdpMFAApp
     public class IpcRequestHandler
     {
         private const int ConnectTimeoutMs = 3000;
-        private const int ReadTimeoutMs = 3000;
         private const int BufferSize = 8192;
 
         private async Task<string> requestAsync(object request)
